@@ -174,7 +174,7 @@ namespace MABS3
             textePause = game.Content.Load<SpriteFont>("Font/textePause");
             immo = game.Content.Load<Texture2D>("Zone4/immo");
 
-            refletCol = Color.TransparentBlack;
+            refletCol = Color.Transparent;
             //-----------------
             pluie.LoadContent(game.Content);
 
@@ -1132,10 +1132,10 @@ namespace MABS3
                     pauseMenu.Update(keys, previousGS);
                     switch (pauseMenu.getState())
                     {
-                        case PauseMenu.PauseMenuState.retour:
+                        case PauseMenu.PauseMenuState.backjeu:
                             paused = false;
                             break;
-                        case PauseMenu.PauseMenuState.mainMenu:
+                        case PauseMenu.PauseMenuState.backmm:
                             switch (jeuState)
                             {
                                 case JeuState.zone1:

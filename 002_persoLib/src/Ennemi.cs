@@ -3555,7 +3555,7 @@ namespace persoLib
                         if (this.joueur.currentPosition != Position.auSol)
                         {
 
-                            if (nom == "Van Dat" && joueur.typeJoueur == TypeJoueur.joueur)
+                            if (nom == "Van Dat" && joueur.typeJoueur == Joueur.TypeJoueur.mike)
                             {
                                 joueur.energyBar.setDamages(2);
 
@@ -3639,7 +3639,7 @@ namespace persoLib
                         if (this.joueur.currentPosition != Position.auSol)
                         {
 
-                            if (nom == "Van Dat" && joueur.typeJoueur == TypeJoueur.joueur)
+                            if (nom == "Van Dat" && joueur.typeJoueur == Joueur.TypeJoueur.mike)
                             {
                                 joueur.energyBar.setDamages(2);
 
@@ -3719,7 +3719,7 @@ namespace persoLib
                         if (this.joueur.currentPosition != Position.auSol)
                         {
 
-                            if (nom == "Van Dat" && joueur.typeJoueur == TypeJoueur.joueur)
+                            if (nom == "Van Dat" && joueur.typeJoueur == Joueur.TypeJoueur.mike)
                             {
                                 joueur.energyBar.setDamages(4);
 
@@ -3826,7 +3826,7 @@ namespace persoLib
                         coupDonne = true;
                         if (this.joueur.currentPosition != Position.auSol)
                         {
-                            if (nom == "Van Dat" && joueur.typeJoueur == TypeJoueur.joueur)
+                            if (nom == "Van Dat" && joueur.typeJoueur == Joueur.TypeJoueur.mike)
                             {
                                 joueur.energyBar.setDamages(2);
 
@@ -3923,7 +3923,7 @@ namespace persoLib
                         coupDonne = true;
                         if (this.joueur.currentPosition != Position.auSol)
                         {
-                            if (nom == "Van Dat" && joueur.typeJoueur == TypeJoueur.joueur)
+                            if (nom == "Van Dat" && joueur.typeJoueur == Joueur.TypeJoueur.mike)
                             {
                                 joueur.energyBar.setDamages(8);
 
@@ -4021,7 +4021,7 @@ namespace persoLib
                         coupDonne = true;
                         if (this.joueur.currentPosition != Position.auSol)
                         {
-                            if (nom == "Van Dat" && joueur.typeJoueur == TypeJoueur.joueur)
+                            if (nom == "Van Dat" && joueur.typeJoueur == Joueur.TypeJoueur.mike)
                             {
                                 joueur.energyBar.setDamages(4);
                             }

@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Storage;
 
 namespace persoLib
 {
@@ -472,7 +471,7 @@ namespace persoLib
             }
 					return previousA;
 				}
-				else if (((Joueur)(perso)).typeJoueur==Joueur.TypeJoueur.jude || ((Joueur)(perso)).typeJoueur==Joueur.TypeJoueur.john)
+				else if (((Joueur)(perso)).typeJoueur==Joueur.TypeJoueur.mike || ((Joueur)(perso)).typeJoueur==Joueur.TypeJoueur.john)
 				{
 					if (currentTouche==0)
 					{

@@ -462,7 +462,7 @@ namespace persoLib
                                     // Only an enemy that is walking, standing, guarding or being
                                     // hit can be grabbed. Enemies on the ground or mid-attack
                                     // cannot.
-                                    if (e.currentPosition == persoLib.Perso.Position.marche || e.currentPosition == persoLib.Perso.Position.normal || e.currentPosition == persoLib.Perso.Position.parade || e.currentPosition == persoLib.Perso.Position.touche)
+                                    if (e.currentPosition == persoLib.Perso.Position.marche || e.currentPosition == persoLib.Perso.Position.enGarde || e.currentPosition == persoLib.Perso.Position.parade || e.currentPosition == persoLib.Perso.Position.touche)
                                     {
                                         // Grab setup. Both sides are linked through persoAttrapeur
                                         // and persoAttrape, touche is cleared, and tempPosition
@@ -489,7 +489,7 @@ namespace persoLib
                                 }
                                 // This branch repeats the auSol exclusion and the attrapeur check
                                 // inline. Otherwise it matches the nested form above.
-                                if (e.lastDirectionH != joueur.lastDirectionH && System.Math.Abs(e.position.X - joueur.position.X) < 70 && joueur.currentPosition == persoLib.Perso.Position.attrapeur && e.currentPosition != persoLib.Perso.Position.auSol && e.currentPosition != persoLib.Perso.Position.attrape && (e.currentPosition == persoLib.Perso.Position.marche || e.currentPosition == persoLib.Perso.Position.normal || e.currentPosition == persoLib.Perso.Position.parade || e.currentPosition == persoLib.Perso.Position.touche) && !joueur.attrapeur)
+                                if (e.lastDirectionH != joueur.lastDirectionH && System.Math.Abs(e.position.X - joueur.position.X) < 70 && joueur.currentPosition == persoLib.Perso.Position.attrapeur && e.currentPosition != persoLib.Perso.Position.auSol && e.currentPosition != persoLib.Perso.Position.attrape && (e.currentPosition == persoLib.Perso.Position.marche || e.currentPosition == persoLib.Perso.Position.enGarde || e.currentPosition == persoLib.Perso.Position.parade || e.currentPosition == persoLib.Perso.Position.touche) && !joueur.attrapeur)
                                 {
                                     e.currentPosition = persoLib.Perso.Position.attrape;
                                     e.touche = false;
@@ -514,7 +514,7 @@ namespace persoLib
                                 // range. Opposite facing places the enemy 50 px to the left.
                                 if (e.lastDirectionH != joueur.lastDirectionH && System.Math.Abs(e.position.X - joueur.position.X) < 90 && joueur.currentPosition == persoLib.Perso.Position.attrapeur && e.currentPosition != persoLib.Perso.Position.auSol && e.currentPosition != persoLib.Perso.Position.attrape)
                                 {
-                                    if (e.currentPosition == persoLib.Perso.Position.marche || e.currentPosition == persoLib.Perso.Position.normal || e.currentPosition == persoLib.Perso.Position.parade || e.currentPosition == persoLib.Perso.Position.touche)
+                                    if (e.currentPosition == persoLib.Perso.Position.marche || e.currentPosition == persoLib.Perso.Position.enGarde || e.currentPosition == persoLib.Perso.Position.parade || e.currentPosition == persoLib.Perso.Position.touche)
                                     {
                                         e.currentPosition = persoLib.Perso.Position.attrape;
                                         e.touche = false;
@@ -535,7 +535,7 @@ namespace persoLib
                                 // gauche.
                                 if (e.lastDirectionH == joueur.lastDirectionH && System.Math.Abs(e.position.X - joueur.position.X) < 90 && joueur.currentPosition == persoLib.Perso.Position.attrapeur && e.currentPosition != persoLib.Perso.Position.auSol && e.currentPosition != persoLib.Perso.Position.attrape)
                                 {
-                                    if (e.currentPosition == persoLib.Perso.Position.marche || e.currentPosition == persoLib.Perso.Position.normal || e.currentPosition == persoLib.Perso.Position.parade || e.currentPosition == persoLib.Perso.Position.touche)
+                                    if (e.currentPosition == persoLib.Perso.Position.marche || e.currentPosition == persoLib.Perso.Position.enGarde || e.currentPosition == persoLib.Perso.Position.parade || e.currentPosition == persoLib.Perso.Position.touche)
                                     {
                                         e.currentPosition = persoLib.Perso.Position.attrape;
                                         e.touche = false;
@@ -1130,7 +1130,7 @@ namespace persoLib
                             // the enemy, turned to droite.
                             if (joueur.lastDirectionH == e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 110 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.attrape)
                             {
-                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
+                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
                                 {
                                     joueur.currentPosition = persoLib.Perso.Position.attrape;
                                     joueur.touche = false;
@@ -1153,7 +1153,7 @@ namespace persoLib
                             }
                             // Opposite facing allows 70 px and puts the player 58 px to the right
                             // of the enemy.
-                            if (joueur.lastDirectionH != e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 70 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape && (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche) && !e.attrapeur)
+                            if (joueur.lastDirectionH != e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 70 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape && (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche) && !e.attrapeur)
                             {
                                 joueur.currentPosition = persoLib.Perso.Position.attrape;
                                 joueur.touche = false;
@@ -1176,7 +1176,7 @@ namespace persoLib
                             // When the player faces droite, both facing cases use a 90 px range.
                             if (joueur.lastDirectionH != e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 90 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape)
                             {
-                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
+                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
                                 {
                                     joueur.currentPosition = persoLib.Perso.Position.attrape;
                                     joueur.touche = false;
@@ -1196,7 +1196,7 @@ namespace persoLib
                             }
                             if (joueur.lastDirectionH == e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 90 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape)
                             {
-                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
+                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
                                 {
                                     joueur.currentPosition = persoLib.Perso.Position.attrape;
                                     joueur.touche = false;
@@ -1471,7 +1471,7 @@ namespace persoLib
                         {
                             if (joueur.lastDirectionH == e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 110 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.attrape)
                             {
-                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
+                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
                                 {
                                     joueur.currentPosition = persoLib.Perso.Position.attrape;
                                     joueur.touche = false;
@@ -1488,7 +1488,7 @@ namespace persoLib
                                     joueur.marcheArriere = false;
                                 }
                             }
-                            if (joueur.lastDirectionH != e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 70 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape && (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche) && !e.attrapeur)
+                            if (joueur.lastDirectionH != e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 70 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape && (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche) && !e.attrapeur)
                             {
                                 joueur.currentPosition = persoLib.Perso.Position.attrape;
                                 joueur.touche = false;
@@ -1508,7 +1508,7 @@ namespace persoLib
                         {
                             if (joueur.lastDirectionH != e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 90 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape)
                             {
-                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
+                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
                                 {
                                     joueur.currentPosition = persoLib.Perso.Position.attrape;
                                     joueur.touche = false;
@@ -1526,7 +1526,7 @@ namespace persoLib
                             }
                             if (joueur.lastDirectionH == e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 90 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape)
                             {
-                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
+                                if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
                                 {
                                     joueur.currentPosition = persoLib.Perso.Position.attrape;
                                     joueur.touche = false;
@@ -1731,7 +1731,7 @@ namespace persoLib
                         // Offsets are −50 and +58.
                         if (joueur.lastDirectionH == e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 110 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.attrape)
                         {
-                            if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
+                            if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
                             {
                                 joueur.currentPosition = persoLib.Perso.Position.attrape;
                                 joueur.touche = false;
@@ -1747,7 +1747,7 @@ namespace persoLib
                                 joueur.numFrame = 0;
                             }
                         }
-                        if (joueur.lastDirectionH != e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 70 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape && (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche) && !e.attrapeur)
+                        if (joueur.lastDirectionH != e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 70 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape && (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche) && !e.attrapeur)
                         {
                             joueur.currentPosition = persoLib.Perso.Position.attrape;
                             joueur.touche = false;
@@ -1766,7 +1766,7 @@ namespace persoLib
                     {
                         if (joueur.lastDirectionH != e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 90 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape)
                         {
-                            if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
+                            if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
                             {
                                 joueur.currentPosition = persoLib.Perso.Position.attrape;
                                 joueur.touche = false;
@@ -1783,7 +1783,7 @@ namespace persoLib
                         }
                         if (joueur.lastDirectionH == e.lastDirectionH && System.Math.Abs(joueur.position.X - e.position.X) < 90 && e.currentPosition == persoLib.Perso.Position.attrapeur && joueur.currentPosition != persoLib.Perso.Position.auSol && joueur.currentPosition != persoLib.Perso.Position.attrape)
                         {
-                            if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.normal || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
+                            if (joueur.currentPosition == persoLib.Perso.Position.marche || joueur.currentPosition == persoLib.Perso.Position.enGarde || joueur.currentPosition == persoLib.Perso.Position.parade || joueur.currentPosition == persoLib.Perso.Position.touche)
                             {
                                 joueur.currentPosition = persoLib.Perso.Position.attrape;
                                 joueur.touche = false;

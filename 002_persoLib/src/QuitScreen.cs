@@ -38,6 +38,7 @@ namespace persoLib
         private Langage langage;
         MenuTitreImg[] titres;
         bool isBuy;
+        protected string question = "Quit game?";
 
         /// <summary>
         /// init must run before positions are set so cursor starts on option 3.
@@ -206,7 +207,7 @@ namespace persoLib
                 if(!isBuy)
                     spriteBatch.DrawString(bold, "Your account can't purchase this game!", new Vector2(408, 590), Color.Red);
             }
-            spriteBatch.DrawString(normal, "Quit game?", new Vector2(520, 370), Color.White);
+            spriteBatch.DrawString(normal, question, new Vector2((1280 - normal.MeasureString(question).X) / 2, 370), Color.White);
             // Centered on a 1280-pixel-wide screen by subtracting the measured text width.
             spriteBatch.DrawString(bold, "Visit us at http://blog.gamestudio.example", new Vector2((1280 - bold.MeasureString("Visit us at http://blog.gamestudio.example").X) / 2, 650), Color.White);
             spriteBatch.End();

@@ -44,7 +44,7 @@ namespace MABS3.Tests
 
         public static GamePadState Stick(float x, float y)
         {
-            return new GamePadState(new Vector2(x, y), Vector2.Zero, 0, 0);
+            return new GamePadState(new Vector2(x, y), Vector2.Zero, 0, 0, new Buttons[0]);
         }
     }
 }

@@ -43,14 +43,15 @@ namespace MABS3
             waveBank = new WaveBank(audioEngine, "Content/Audio/Wave Bank.xwb");
             soundBank = new SoundBank(audioEngine, "Content/Audio/Sound Bank.xsb");
 
+            // The menus read their lines from langage as they are built, so it is loaded first.
             langage = new Langage(CultureInfo.CurrentCulture);
+            Texture2D menuImages = Content.Load<Texture2D>("Menu/menuImages");
+            langage.LoadContent(Content, menuImages, Content.Load<Texture2D>("Menu/controller"),
+                Content.Load<Texture2D>("Menu/johnMoves"), Content.Load<Texture2D>("Menu/basicMoves"));
             LoadPerso.initLoadPerso(this);
             mainMenu = new MainMenu(this, langage);
             jeu = new Jeu(this, langage, soundBank, waveBank);
 
-            Texture2D menuImages = Content.Load<Texture2D>("Menu/menuImages");
-            langage.LoadContent(Content, menuImages, Content.Load<Texture2D>("Menu/controller"),
-                Content.Load<Texture2D>("Menu/johnMoves"), Content.Load<Texture2D>("Menu/basicMoves"));
             mainMenu.LoadContent(spriteBatch, Content.Load<Texture2D>("Menu/mainMenu"));
             jeu.LoadContent(spriteBatch, menuImages);
             jeu.setGamer(PlayerIndex.One);

@@ -210,13 +210,14 @@ namespace persoLib
 				{
 					// Direction presses do not advance nbTouches; they are stacked under the slot
 					// of the next attack press, so directionT[n] holds the directions typed before
-					// attack n. Up to 100 directions fit per slot and nothing bounds nbT[n]
-					// against that size.
+					// attack n. Up to 100 directions fit per slot; later ones are dropped.
 					if (t==Combinaison.Touche.droite || t==Combinaison.Touche.gauche)
 					{
-						
+						if (nbT[nbTouches]<100)
+						{
 						directionT[nbTouches][nbT[nbTouches]]=t;						
 						nbT[nbTouches]++;							
+						}
 					}
 					else
 					{

@@ -230,6 +230,7 @@ namespace MABS3
             // introduction and the fade-in. transitionFight, which starts zone music, never runs
             // for it.
             niveauState = NiveauState.fight;
+            generique2.init();
         }
         public void resetZone1()
         {
@@ -1217,6 +1218,7 @@ namespace MABS3
                     break;
                 case JeuState.generique2:
                     generique2.Update(keys, previousGS);
+                    if (generique2.End()) jeuState = JeuState.backMM;
                     break;
                 case JeuState.trialMode:
                     TrialMode(keys, previousGS);

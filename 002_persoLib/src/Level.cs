@@ -245,7 +245,7 @@ namespace persoLib
                         m.joueur.position.X = 50;
                         m.joueur.position.Y = 400;
                         m.joueur.currentDirectionH = m.joueur.lastDirectionH = Perso.DirectionHorizontale.droite;
-                        m.joueur.mysm.stopMZ3_2();
+                        m.joueur.mysm.stopMZ3_1();
                         m.joueur.mysm.playMZ3Boss();
 
                     }

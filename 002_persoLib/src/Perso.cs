@@ -1578,7 +1578,7 @@ namespace persoLib
         /// <summary>
         /// Draw-order comparison: a grabber always sorts after the fighter it holds, so it is drawn
         /// on top; otherwise a higher Y (lower on screen) sorts later. Equal Y and equal energie
-        /// return -1 both ways, so the order of two such fighters is not stable.
+        /// compare equal, as List.Sort requires of a fighter compared with itself.
         /// </summary>
         public int CompareTo(Perso p)
         {
@@ -1590,11 +1590,10 @@ namespace persoLib
                 return 1;
             else if (position.Y < p.position.Y)
                 return -1;
-            // Tie-break on energie only when Y is equal; it never returns 0, even when comparing a
-            // fighter with itself.
+            // Tie-break on energie only when Y is equal.
             if (energie > p.energie)
                 return 1;
-            return -1;
+            return energie < p.energie ? -1 : 0;
         }
     }
 }

@@ -15,10 +15,14 @@ namespace persoLib
         public Vector2 position;
         private bool fixe;
         private SpriteFont font;
-        private float scale;
+        protected float scale;
         private Rectangle source, dest;
         private float diff = 0.1f;
         public Vector2 origin;
+        protected MenuTitreImg()
+        {
+            this.scale = 1.0f;
+        }
         public MenuTitreImg(Texture2D t, Rectangle r, int nb)
         {
             this.texture = t;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Reflection;
 using Microsoft.Xna.Framework;
 using persoLib;
@@ -123,6 +124,23 @@ public class RulesTests
         Assert.Equal(Perso.Position.attrape, e.currentPosition);
         Assert.Same(e, hero.persoAttrape);
         Assert.Equal(658, e.position.X);
+
+        // The holder is drawn over the one it holds, even when that one stands lower.
+        e.position.Y = hero.position.Y + 5;
+        List<Perso> drawn = new List<Perso> { e, hero };
+        drawn.Sort();
+        Assert.Same(hero, drawn[1]);
+
+        // The scissor-head throw moves its victim by each pose's offset as the pose starts.
+        hero.currentPosition = Perso.Position.ciseauTete;
+        colm.CollisionJoueur1();
+        Assert.Equal(Perso.Position.toucheCiseauTete, e.currentPosition);
+        Animation a = e.animation[(int)e.currentPosition];
+        Vector2 start = e.position;
+        for (int i = 0; i < 21; i++)
+            e.gestionToucheCiseauTete();
+        Assert.Equal(start.X - a.diffX[0] - a.diffX[1], e.position.X);
+        Assert.Equal(start.Y + a.diffY[0] + a.diffY[1], e.position.Y);
     }
 
     [Fact]

@@ -617,8 +617,7 @@ namespace persoLib
 
         /// <summary>
         /// Victim side of the scissor-head throw. Each pose change shifts the sprite by that pose's
-        /// diffX/diffY so the figure stays in place. The shift written under "numFrame == 15" in
-        /// the second branch can never run, since that branch starts at 16.
+        /// diffX/diffY so the figure stays in place.
         /// </summary>
         public void gestionToucheCiseauTete()
         {
@@ -641,7 +640,7 @@ namespace persoLib
             }
             else if (numFrame < 27)
             {
-                if (numFrame == 15)
+                if (numFrame == 21)
                 {
                     position.Y += animation[(int)currentPosition].diffY[1];
                     if (lastDirectionH == DirectionHorizontale.gauche)
@@ -1586,6 +1585,8 @@ namespace persoLib
             // the depth comparison.
             if (attrapeur && persoAttrape == p && p.attrape && p.persoAttrapeur == this)
                 return 1;
+            if (p.attrapeur && p.persoAttrape == this && attrape && persoAttrapeur == p)
+                return -1;
             if (position.Y > p.position.Y)
                 return 1;
             else if (position.Y < p.position.Y)

@@ -243,7 +243,7 @@ namespace persoLib
 
         public Texture2D MainScreen_LS()
         {
-            return langues[(int)currentLengua].mainScreen[2];
+            return langues[(int)currentLengua].mainScreen[1];
         }
 
         public Texture2D MainScreen_O()

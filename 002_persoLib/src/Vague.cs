@@ -98,14 +98,14 @@ namespace persoLib
 
         public static Vague[] VaguesZone1_1()
         {
-            Vague[] v = new Vague[3];
+            Vague[] v = new Vague[2];
             v[0] = new Vague(5, 2);
             v[1] = new Vague(3, 3);
             return v;
         }
         public static Vague[] VaguesZone1_2()
         {
-            Vague[] v = new Vague[3];
+            Vague[] v = new Vague[2];
             v[0] = new Vague(10, 4);
             v[1] = new Vague(3, 3);
             return v;

@@ -611,7 +611,7 @@ namespace persoLib
             // the range checked inside gestionAttaque.
             if (Math.Abs(getPositionPied() - joueur.getPositionPied()) < distanceY && ennemiState != EnnemiState.attaque && getDistance(joueur) < distanceX)
             {
-                if (this.currentPosition != Position.touche || this.currentPosition != Position.auSol || this.currentPosition != Position.attrape)
+                if (this.currentPosition != Position.touche && this.currentPosition != Position.auSol && this.currentPosition != Position.attrape)
                 {
                     if (this.joueur.currentPosition != Position.auSol)
                     {
@@ -1646,7 +1646,7 @@ namespace persoLib
             // timers. The switch requires the target to be standing.
             if (Math.Abs(getPositionPied() - joueur.getPositionPied()) < distanceY && ennemiState != EnnemiState.attaque && getDistance(joueur) < distanceX)
             {
-                if (this.currentPosition != Position.touche || this.currentPosition != Position.auSol || this.currentPosition != Position.attrape)
+                if (this.currentPosition != Position.touche && this.currentPosition != Position.auSol && this.currentPosition != Position.attrape)
                 {
                     if (this.joueur.currentPosition != Position.auSol)
                     {
@@ -1884,7 +1884,7 @@ namespace persoLib
             }
             if (Math.Abs(getPositionPied() - joueur.getPositionPied()) < distanceY && ennemiState != EnnemiState.attaque && getDistance(joueur) < distanceX)
             {
-                if (this.currentPosition != Position.touche || this.currentPosition != Position.auSol || this.currentPosition != Position.attrape)
+                if (this.currentPosition != Position.touche && this.currentPosition != Position.auSol && this.currentPosition != Position.attrape)
                 {
                     if (this.joueur.currentPosition != Position.auSol && this.joueur.currentPosition != Position.toucheProjection)
                     {
@@ -2120,7 +2120,7 @@ namespace persoLib
 
             if (Math.Abs(getPositionPied() - joueur.getPositionPied()) < distanceY && ennemiState != EnnemiState.attaque && getDistance(joueur) < distanceX)
             {
-                if (this.currentPosition != Position.touche || this.currentPosition != Position.auSol || this.currentPosition != Position.attrape)
+                if (this.currentPosition != Position.touche && this.currentPosition != Position.auSol && this.currentPosition != Position.attrape)
                 {
                     if (this.joueur.currentPosition != Position.auSol)
                     {
@@ -2339,7 +2339,7 @@ namespace persoLib
 
             if (Math.Abs(getPositionPied() - joueur.getPositionPied()) < distanceY && ennemiState != EnnemiState.attaque && getDistance(joueur) < distanceX)
             {
-                if (this.currentPosition != Position.touche || this.currentPosition != Position.auSol || this.currentPosition != Position.attrape)
+                if (this.currentPosition != Position.touche && this.currentPosition != Position.auSol && this.currentPosition != Position.attrape)
                 {
                     if (this.joueur.currentPosition != Position.auSol)
                     {
@@ -2513,7 +2513,7 @@ namespace persoLib
 
             if (Math.Abs(getPositionPied() - joueur.getPositionPied()) < distanceY && ennemiState != EnnemiState.attaque && getDistance(joueur) < distanceX)
             {
-                if (this.currentPosition != Position.touche || this.currentPosition != Position.auSol || this.currentPosition != Position.attrape)
+                if (this.currentPosition != Position.touche && this.currentPosition != Position.auSol && this.currentPosition != Position.attrape)
                 {
                     if (this.joueur.currentPosition != Position.auSol)
                     {
@@ -2676,7 +2676,7 @@ namespace persoLib
 
             if (Math.Abs(getPositionPied() - joueur.getPositionPied()) < distanceY && ennemiState != EnnemiState.attaque && getDistance(joueur) < distanceX)
             {
-                if (this.currentPosition != Position.touche || this.currentPosition != Position.auSol || this.currentPosition != Position.attrape)
+                if (this.currentPosition != Position.touche && this.currentPosition != Position.auSol && this.currentPosition != Position.attrape)
                 {
                     if (this.joueur.currentPosition != Position.auSol)
                     {
@@ -2836,7 +2836,7 @@ namespace persoLib
             }
             if (Math.Abs(getPositionPied() - joueur.getPositionPied()) < distanceY && ennemiState != EnnemiState.attaque && getDistance(joueur) < distanceX)
             {
-                if (this.currentPosition != Position.touche || this.currentPosition != Position.auSol || this.currentPosition != Position.attrape)
+                if (this.currentPosition != Position.touche && this.currentPosition != Position.auSol && this.currentPosition != Position.attrape)
                 {
                     if (this.joueur.currentPosition != Position.auSol)
                     {

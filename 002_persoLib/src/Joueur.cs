@@ -488,10 +488,7 @@ namespace persoLib
                         {
                             if (e.currentPosition != Position.auSol)
                             {
-                                if (numFrame == 0)
-                                {
-                                    GamePad.SetVibration(index, 1f, 1f);
-                                }
+                                GamePad.SetVibration(index, 1f, 1f);
                                 e.energyBar.setDamages(1);
                                 b = true;
                                 if (e.lastDirectionH == DirectionHorizontale.gauche)

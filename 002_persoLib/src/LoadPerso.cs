@@ -2765,12 +2765,10 @@ namespace persoLib
             piedbgp.add(new Rectangle(1180, 228, 179, 200), -10, 15);
 
             piedgp.add(new Rectangle(607, 228, 134, 200), -10, 16);
-            // The second frames of piedgp and piedbp point to coordinates used on the Erwin-style
-            // sheet, while textureEnnemis2 is the texture set by LoadBodyguard0.
-            piedgp.add(new Rectangle(161, 1424, 220, 200), -10, 15);
+            piedgp.add(new Rectangle(959, 228, 220, 200), -10, 15);
 
             piedbp.add(new Rectangle(607, 228, 134, 200), -10, 16);
-            piedbp.add(new Rectangle(12, 1669, 214, 200), -10, 15);
+            piedbp.add(new Rectangle(743, 228, 214, 200), -10, 15);
 
 
             ////// GARDE 

@@ -94,8 +94,8 @@ namespace persoLib
             titres[3].position.Y = 592 + titres[3].origin.Y;
 
             titres[4] = new MenuTitreImg(langage.MenuImages(), new Rectangle(6,133,244,44),1);
-            titres[4].position.X = 741 + titres[3].origin.X;
-            titres[4].position.Y = 592 + titres[3].origin.Y;
+            titres[4].position.X = 741 + titres[4].origin.X;
+            titres[4].position.Y = 592 + titres[4].origin.Y;
 
             chapters[0] = new ChapterDescription(langage.CD_P());
             chapters[1] = new ChapterDescription(langage.CD_A1());

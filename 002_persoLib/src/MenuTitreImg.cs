@@ -17,7 +17,7 @@ namespace persoLib
         private SpriteFont font;
         protected float scale;
         private Rectangle source, dest;
-        private float diff = 0.1f;
+        private float diff = 0.01f;
         public Vector2 origin;
         protected MenuTitreImg()
         {

@@ -84,7 +84,8 @@ namespace persoLib
                     rotation = -0.7f;
                 else
                     rotation = -0.5f;
-                p.DrawReflet(spriteBatch, rotation);
+                if ((p is Ennemi && ((Ennemi)p).actif) || p is Joueur)
+                    p.DrawReflet(spriteBatch, rotation);
             }
         }
 

@@ -1053,13 +1053,11 @@ namespace persoLib
             esquiveB.add(new Rectangle(1733, 1857, 95, 165), 0, 55);
             esquiveB.add(new Rectangle(1603, 1835, 101, 193), 11, 26);
 
-            // Same three rectangles as poing, but with the two last frames in the other order. The
-            // width-to-rectangle pairing also differs from poing, so those two frames are cropped
-            // differently.
+            // Same three rectangles as poing, but with the two last frames in the other order.
             Animation poingM = new Animation(3);
             poingM.add(new Rectangle(1149, 1202, 93, 220), 0, 0);
-            poingM.add(new Rectangle(1253, 1205, 118, 220), 0, 0);
-            poingM.add(new Rectangle(1394, 1207, 130, 220), 0, 0);
+            poingM.add(new Rectangle(1253, 1205, 130, 220), 0, 0);
+            poingM.add(new Rectangle(1394, 1207, 118, 220), 0, 0);
 
             Animation pieddroitM = new Animation(2);
             pieddroitM.add(new Rectangle(1746, 1440, 134, 200), -10, 16);

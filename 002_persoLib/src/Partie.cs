@@ -187,6 +187,7 @@ namespace persoLib
                     rectDest[currentTexture + 1].Width =rectSource[currentTexture + 1].Width= 1280 - (int)(textures[currentTexture].Width - levelPosition.X);
                     rectDest[currentTexture + 1].Height = rectSource[currentTexture + 1].Height = 720;
                     rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                    rectSource[currentTexture + 1].X = 0;
 
                     // Keeps both the current and the next strip and clears every other slice.
                     for (int i = 0; i < nbTextures; i++)
@@ -238,6 +239,7 @@ namespace persoLib
                     rectDest[currentTexture + 1].Width = rectSource[currentTexture + 1].Width = 1280 - (int)(textures[currentTexture].Width - (levelPosition.X - 2048));
                     rectDest[currentTexture + 1].Height = rectSource[currentTexture + 1].Height = 720;
                     rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                    rectSource[currentTexture + 1].X = 0;
 
                     for (int i = 0; i < nbTextures; i++)
                     {
@@ -288,6 +290,7 @@ namespace persoLib
                     rectDest[currentTexture + 1].Width =rectSource[currentTexture+1].Width = 1280 -  (int)(textures[currentTexture].Width - (levelPosition.X - 4096));
                     rectDest[currentTexture + 1].Height =rectSource[currentTexture+1].Height = 720;
                     rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                    rectSource[currentTexture + 1].X = 0;
 
                     for (int i = 0; i < nbTextures; i++)
                     {
@@ -407,6 +410,7 @@ namespace persoLib
                         rectDest[currentTexture+1].Width =rectSource[currentTexture+1].Width= 1280 - (int)(textures[currentTexture].Width - levelPosition.X);
                         rectDest[currentTexture+1].Height = rectSource[currentTexture+1].Height = 720;
                         rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                        rectSource[currentTexture + 1].X = 0;
 
                         for (int i = 0; i < nbTextures; i++)
                         {
@@ -453,6 +457,7 @@ namespace persoLib
                         rectDest[currentTexture+1].Width =rectSource[currentTexture+1].Width= 1280 - (int)(textures[currentTexture].Width - (levelPosition.X - 2048));
                         rectDest[currentTexture+1].Height = rectSource[currentTexture+1].Height = 720;
                         rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                        rectSource[currentTexture + 1].X = 0;
 
                         for (int i = 0; i < nbTextures; i++)
                         {
@@ -500,6 +505,7 @@ namespace persoLib
                         rectDest[currentTexture + 1].Width =rectSource[currentTexture+1].Width = 1280 -  (int)(textures[currentTexture].Width - (levelPosition.X - 4096));
                         rectDest[currentTexture + 1].Height =rectSource[currentTexture+1].Height = 720;
                         rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                        rectSource[currentTexture + 1].X = 0;
 
                         for (int i = 0; i < nbTextures; i++)
                         {
@@ -582,6 +588,7 @@ namespace persoLib
                         rectDest[currentTexture+1].Width =rectSource[currentTexture+1].Width= 1280 - (int)(textures[currentTexture].Width - levelPosition.X);
                         rectDest[currentTexture+1].Height = rectSource[currentTexture+1].Height = 720;
                         rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                        rectSource[currentTexture + 1].X = 0;
 
                         for (int i = 0; i < nbTextures; i++)
                         {
@@ -684,6 +691,7 @@ namespace persoLib
                     rectDest[currentTexture + 1].Width =rectSource[currentTexture+1].Width= 1280 - (int)(textures[currentTexture].Width - levelPosition.X);
                     rectDest[currentTexture + 1].Height = rectSource[currentTexture+1].Height =  720;
                     rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                    rectSource[currentTexture + 1].X = 0;
 
                     for (int i = 0; i < nbTextures; i++)
                     {
@@ -775,6 +783,7 @@ namespace persoLib
                     rectDest[currentTexture + 1].Width =rectSource[currentTexture+1].Width= 1280 - (int)(textures[currentTexture].Width - levelPosition.X);
                     rectDest[currentTexture + 1].Height = rectSource[currentTexture+1].Height= 720;
                     rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                    rectSource[currentTexture + 1].X = 0;
 
                     for (int i = 0; i < nbTextures; i++)
                     {
@@ -992,6 +1001,7 @@ namespace persoLib
                         rectDest[currentTexture+1].Width =rectSource[currentTexture+1].Width = 1280 - (int)(textures[currentTexture].Width - levelPosition.X);
                         rectDest[currentTexture+1].Height = rectSource[currentTexture + 1].Height = 720;
                         rectSource[currentTexture + 1].Y = (int)levelPosition.Y;
+                        rectSource[currentTexture + 1].X = 0;
 
                         for (int i = 0; i < nbTextures; i++)
                         {
@@ -1132,6 +1142,7 @@ namespace persoLib
                     rectDest[currentTexture + 1].Width =rectSource[currentTexture+1].Width = 1280 -  (int)(textures[currentTexture].Width - levelPosition.X);
                     rectDest[currentTexture + 1].Height =rectSource[currentTexture+1].Height = 720;
                     rectSource[currentTexture + 1].Y = (int)levelPosition.Y - 2048;
+                    rectSource[currentTexture + 1].X = 0;
 
                     for (int i = 0; i < nbTextures; i++)
                     {

@@ -264,7 +264,7 @@ namespace persoLib
                     this.currentDirectionV = DirectionVerticale.haut;
                     this.parametresMarcheVerticale();
                 }
-                else if (getPositionPied() - joueur.getPositionPied() < distanceY && getPositionPied() - joueur.getPositionPied() >= -distanceY)
+                else if (getPositionPied() - joueur.getPositionPied() <= distanceY && getPositionPied() - joueur.getPositionPied() >= -distanceY)
                 {
                     this.parametresFinMarcheVerticaleIA();
                 }
@@ -1471,7 +1471,7 @@ namespace persoLib
                             joueur.energyBar.setDamages(10);
                             this.joueur.mysm.playTouche();
 
-                            joueur.sautY -= 80;
+                            joueur.sautY = -80;
                             joueur.numFrame = 0;
                             joueur.currentPosition = Position.auSol;
                             this.MISAJOURPOSITION(this.joueur);

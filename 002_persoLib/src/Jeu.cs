@@ -333,11 +333,9 @@ namespace persoLib
 				
 				if (((Joueur)(perso)).typeJoueur==Joueur.TypeJoueur.john)
 				{
-                    // The && / || grouping here means the leading conditions (direction count,
-                    // second press, previous jab, facing left) only guard the first alternative;
-                    // the second alternative (facing right, left-then-right, punch) is tested on
-                    // its own at any press index.
-                    if ((nbT[currentTouche] > 0) && (currentTouche == 1) && (previousA == Combinaison.Attaque.jab) && (perso.lastDirectionH == Perso.DirectionHorizontale.gauche) && (directionT[currentTouche][0] == Combinaison.Touche.droite && directionT[currentTouche][1] == Combinaison.Touche.gauche) || ((perso.lastDirectionH == Perso.DirectionHorizontale.droite) && (directionT[currentTouche][0] == Combinaison.Touche.gauche && directionT[currentTouche][1] == Combinaison.Touche.droite) && touche[currentTouche] == Combinaison.Touche.poing))
+                    // Second press, right after the opening jab: back then forward, whichever way
+                    // the player faces, with a punch.
+                    if ((nbT[currentTouche] > 0) && (currentTouche == 1) && (previousA == Combinaison.Attaque.jab) && ((perso.lastDirectionH == Perso.DirectionHorizontale.gauche) && (directionT[currentTouche][0] == Combinaison.Touche.droite && directionT[currentTouche][1] == Combinaison.Touche.gauche) || (perso.lastDirectionH == Perso.DirectionHorizontale.droite) && (directionT[currentTouche][0] == Combinaison.Touche.gauche && directionT[currentTouche][1] == Combinaison.Touche.droite)) && touche[currentTouche] == Combinaison.Touche.poing)
             {
                 previousA = Combinaison.Attaque.mitraillette;
             }
@@ -349,10 +347,10 @@ namespace persoLib
             {
 				
 					// The first press, or any press after the chain fell to nada, restarts the
-					// chain from touche[0], not from the current press.
+					// chain from the current press.
 					if( previousA == Combinaison.Attaque.nada || currentTouche==0 )
 					{
-						if (touche[0]==Combinaison.Touche.poing)
+						if (touche[currentTouche]==Combinaison.Touche.poing)
 						{
 							previousA=Combinaison.Attaque.jab;
 						}

@@ -2984,9 +2984,7 @@ namespace persoLib
 
             //////PIED
             pied.add(new Rectangle(1363, 689, 134, 200), -10, 16);
-            // The second kick frame at 1180,228 is the same rectangle Bodyguard0 uses, not one
-            // from this bodyguard's 689 row.
-            pied.add(new Rectangle(1180, 228, 179, 200), -10, 15);
+            pied.add(new Rectangle(1855, 914, 179, 200), -10, 15);
 
             /////// MARCHE 
             marche.add(new Rectangle(0, 920, 90, 220), 0, 0);
@@ -3207,9 +3205,7 @@ namespace persoLib
             toucheProjection.add(new Rectangle(352, 689, 119, 206), 0, 0);
             toucheProjection.add(new Rectangle(1584, 228, 221, 78), 0, 0);
 
-            // The first frame is taken at y 0, from Bodyguard0's row, while the rest of this
-            // reaction uses the 689 row.
-            toucheCt.add(new Rectangle(1320, 0, 103, 215), 0, 5);
+            toucheCt.add(new Rectangle(1320, 458, 103, 215), 0, 5);
             toucheCt.add(new Rectangle(0, 689, 163, 164), -55, 26);
             toucheCt.add(new Rectangle(165, 689, 185, 119), 17, -86);
             toucheCt.add(new Rectangle(352, 689, 119, 206), 133, -96);

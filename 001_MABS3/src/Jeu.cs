@@ -87,7 +87,7 @@ namespace MABS3
         SpriteFont introText;
         SpriteFont pause;
         SpriteFont textePause;
-        SpriteFont b;
+        SpriteFont bold;
         MyPersoManager mpm;
         MyControllerManager mcm;
         MySoundManager msm;
@@ -179,8 +179,8 @@ namespace MABS3
             pluie.LoadContent(game.Content);
 
             SpriteFont normal = game.Content.Load<SpriteFont>("buttons/normal");
-            b = game.Content.Load<SpriteFont>("buttons/bold");
-            tms.LoadContent(normal, b, mI, spriteBatch);
+            bold = game.Content.Load<SpriteFont>("buttons/bold");
+            tms.LoadContent(normal, bold, mI, spriteBatch);
             generique1.LoadContent(mI);
             generique2.LoadContent(mI);
 
@@ -208,9 +208,9 @@ namespace MABS3
             pauseMenu.LoadContent(mI, spriteBatch);
             IntroductionLevel.LoadContent(game.Content);
            // conclusionLevel is prepared for zone 6 here, and again when zone 5 ends.
-           conclusionLevel = new IntroductionLevel(game, 20, Color.White, b);
-            introductionLevel = new IntroductionLevel(game, 20, Color.White, b);
-            conclusionLevel.initZone6(game,  Color.White, b);
+           conclusionLevel = new IntroductionLevel(game, 20, Color.White, bold);
+            introductionLevel = new IntroductionLevel(game, 20, Color.White, bold);
+            conclusionLevel.initZone6(game,  Color.White, bold);
 
             Level.LoadTexture(game.Content);
             EnergyBar.LoadTexture(langage.MenuImages());
@@ -800,8 +800,7 @@ namespace MABS3
             backMM = false;
 
             // The player's energy bar is created with 20.
-            energyBar = new EnergyBar(game.Content, 20
-            );
+            energyBar = new EnergyBar(game.Content, 20);
             // The hero depends on jeuState, so each resetZone method sets jeuState before it calls
             // reset(). Zone 1 gets the first hero; every later zone and the bonus level get the
             // second.
@@ -1433,7 +1432,7 @@ namespace MABS3
                         // conclusionLevel is prepared again so that it starts anew.
                         jeuState = JeuState.conclusion;
                         msm.stopMZ5();
-                        conclusionLevel.initZone6(game, Color.White, b);
+                        conclusionLevel.initZone6(game, Color.White, bold);
                         break;
                     case JeuState.sovietlevel:
                         // The bonus level is followed by the second credits screen.
@@ -1721,9 +1720,9 @@ namespace MABS3
 
             // Rain splashes are drawn under the characters and drops over them. Both are shifted
             // by the level's scroll position, so the rain moves with the background.
-            pluie.DrawEclats(spriteBatch, (float)bg.levelPositionX());
+            pluie.DrawEclats(spriteBatch, bg.levelPositionX());
             mpm.Draw(spriteBatch, new Color(210, 210, 210, 255));
-            pluie.DrawGouttes(spriteBatch, (float)bg.levelPositionX());
+            pluie.DrawGouttes(spriteBatch, bg.levelPositionX());
         }
         public void DrawBackground(SpriteBatch spriteBatch, Color color)
         {

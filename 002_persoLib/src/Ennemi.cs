@@ -895,9 +895,9 @@ namespace persoLib
             }
             else
             {
-                // Ending the walk resets the walk animation slot 6 to its first frame and puts the
+                // Ending the walk resets the walk animation to its first frame and puts the
                 // enemy back in guard.
-                this.animation[6].currentAnim = 0;
+                this.animation[(int)Position.marche].currentAnim = 0;
                 this.numFrame = 0;
                 boolFinMarche = false;
                 this.currentPosition = Position.enGarde;

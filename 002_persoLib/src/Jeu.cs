@@ -243,7 +243,7 @@ namespace persoLib
 		
                 // Enemies never start the timer, so their sequence ends from endMove when the last
                 // move has been played.
-                if ((Perso)(perso) is Joueur)
+                if (perso is Joueur)
                 {
                     if (this.startTimer)
                     {
@@ -293,7 +293,7 @@ namespace persoLib
 		public void endMove()
 		{
 			
-			if( ((Perso)(perso)) is Joueur)
+			if( perso is Joueur)
 			{
 				currentEC=false;
 				currentTouche++;

@@ -700,8 +700,6 @@ namespace persoLib
         {
             lengthY = Math.Abs(leftExtremLimit.Y - leftFirstLimit.Y);
             lengthX = Math.Abs(leftExtremLimit.X - leftFirstLimit.X);
-            // The length computed here is discarded.
-            Math.Sqrt(lengthX * lengthX + lengthY * lengthY);
             y = v.Y + 220 - leftFirstLimit.Y;
             limit = lengthX * y / lengthY;
 
@@ -717,7 +715,6 @@ namespace persoLib
         {
             lengthY = Math.Abs(rightExtremLimit.Y - rightFirstLimit.Y);
             lengthX = Math.Abs(rightExtremLimit.X - rightFirstLimit.X);
-            Math.Sqrt(lengthX * lengthX + lengthY * lengthY);
             y = Math.Abs(v.Y + 220 - rightExtremLimit.Y);
             limit = Math.Abs(lengthX * y / lengthY);
             return rightExtremLimit.X - limit- 95;

@@ -66,10 +66,7 @@ namespace persoLib
             this.bold = bold;
 
 
-            lettreA = lettreA;
-            lettreB = lettreB;
             this.spriteBatch = spriteBatch;
-            textures = textures;
 
             // Every title and preview is cut from the single MenuImages sheet, using the source
             // rectangles given here.

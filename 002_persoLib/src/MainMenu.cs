@@ -205,7 +205,7 @@ namespace persoLib
 		/// </summary>
 		public void updateChoix()
 		{
-			int i = 0;
+			int i;
 
 			// Sélection du menu que l'on affiche
 			switch (this.state)

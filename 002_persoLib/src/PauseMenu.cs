@@ -164,7 +164,7 @@ namespace persoLib
         /// </summary>
         public void updateChoix()
         {
-            int choix=0;
+            int choix;
             switch (state)
             {
                 case PauseMenuState.controllerscreen:

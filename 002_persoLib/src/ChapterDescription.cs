@@ -17,9 +17,6 @@ namespace persoLib
 
         public ChapterDescription(String[] l)
         {
-            // The array allocated here is replaced at once by the caller's array, so the line
-            // count is whatever the caller passed.
-            lignes = new String[5];
             lignes = l;
             position = new Vector2[5];
             position[0] = new Vector2(128, 72);

@@ -56,10 +56,9 @@ namespace persoLib
         /// Every language-dependent getter reads from langues. Calling one before this method runs
         /// finds a null array and throws.
         /// </summary>
-        public void LoadContent(ContentManager Content, Texture2D mI, Texture2D c, Texture2D j, Texture2D b)
+        public void LoadContent(ContentManager Content, Texture2D menuImages, Texture2D c, Texture2D j, Texture2D b)
         {
             
-            Texture2D menuImages = mI;
             // The controller and move pictures are stored once and are not tied to any language.
             // Changing currentLengua does not change what their getters return.
             controller = c;

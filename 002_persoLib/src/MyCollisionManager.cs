@@ -189,13 +189,13 @@ namespace persoLib
             // The left bound is taken relative to the player's position and shifted by startX. The
             // 3 px term equals one movement step, so the check fires one step before the bound
             // would be crossed.
-            return (level.getLeft(j.position) + level.startX() >= j.position.X - 3);
+            return (level.getLeft(j.position) + level.startX() >= j.position.X - speedDeplacement);
         }
         public bool collisionRightDeplacement(Perso j)
         {
             // The right bound is also position-dependent. The 3 px look-ahead blocks the move that
             // would overshoot it.
-            return (level.getRight(j.position) <= j.position.X + 3);
+            return (level.getRight(j.position) <= j.position.X + speedDeplacement);
         }
         /// <summary>
         /// True when the current animation frame's left edge, in level coordinates, is within one

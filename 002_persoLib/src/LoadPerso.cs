@@ -246,10 +246,9 @@ namespace persoLib
             projection = new Animation(1);
 
 
-            // This local impact hides the static impact. The player gets the texture loaded from
+            // The player gets the impact texture loaded from
             // this method's own content root, not the one loaded in initLoadPerso.
-            Texture2D impact = Content.Load<Texture2D>("impact");
-            p.impact = impact;
+            p.impact = Content.Load<Texture2D>("impact");
 
 
             /******** MIKE *******/
@@ -496,8 +495,7 @@ namespace persoLib
             ct3 = Content.Load<Texture2D>("ciseauTete3");
             ct4 = Content.Load<Texture2D>("ciseauTete4");
 
-            Texture2D impact = Content.Load<Texture2D>("impact");
-            p.impact = impact;
+            p.impact = Content.Load<Texture2D>("impact");
 
 
             /******** MIKE *******/
@@ -806,8 +804,7 @@ namespace persoLib
             esquiveA[1] = Content.Load<Texture2D>("esquiveArr2");
 
 
-            Texture2D impact = Content.Load<Texture2D>("impact");
-            perso.impact = impact;
+            perso.impact = Content.Load<Texture2D>("impact");
 
             ////// GARDE 
             garde.add(gardeText, new Rectangle(0, 0, 90, 220), 0, 0);
@@ -3713,8 +3710,7 @@ namespace persoLib
             e.animation = animationFinalBoss;
             e.impact = impact;
             e.texture = textureFrank;
-            EnergyBar eb = new EnergyBar(game.Content, 100);
-            e.energyBar = eb;
+            e.energyBar = new EnergyBar(game.Content, 100);
             e.nom = "Frank Platz";
             e.tpsReaction = 20;
             e.vitesse = 3;

@@ -453,7 +453,7 @@ namespace persoLib
             Animation animationUppercut = new Animation(3);
             Animation animationPieddroit = new Animation(2);
             Animation animationPiedMidle = new Animation(2);
-            Animation animationPiedlow = new Animation(2);
+            Animation animationPiedhigh = new Animation(2);
 
             p.texture = Content.Load<Texture2D>("Erwin");
 
@@ -561,8 +561,8 @@ namespace persoLib
 
             // All three kick variants share the same 134x200 wind-up frame and differ only in the
             // extended second frame.
-            animationPiedlow.add(coupPied2, new Rectangle(0, 0, 134, 200), -10, 16);
-            animationPiedlow.add(DjabMieddroit, new Rectangle(0, 0, 179, 200), -10, 15);
+            animationPiedhigh.add(coupPied2, new Rectangle(0, 0, 134, 200), -10, 16);
+            animationPiedhigh.add(DjabMieddroit, new Rectangle(0, 0, 179, 200), -10, 15);
 
             animationPiedMidle.add(coupPied2, new Rectangle(0, 0, 134, 200), -10, 16);
             animationPiedMidle.add(DjabPDroit, new Rectangle(0, 0, 220, 200), -10, 15);
@@ -689,7 +689,7 @@ namespace persoLib
             p.add(animationUppercut);
             p.add(animationPieddroit);
             p.add(animationPiedMidle);
-            p.add(animationPiedlow);
+            p.add(animationPiedhigh);
 
             return p;
         }
@@ -2058,7 +2058,7 @@ namespace persoLib
             Animation animationUppercut = new Animation(3);
             Animation animationPieddroit = new Animation(2);
             Animation animationPiedMidle = new Animation(2);
-            Animation animationPiedlow = new Animation(2);
+            Animation animationPiedhigh = new Animation(2);
 
             #region Textures ERWIN
 
@@ -2075,8 +2075,8 @@ namespace persoLib
             animationUppercut.add(new Rectangle(102, 231, 130, 220), 0, 0);
 
             // All three kicks start on the same 134x200 wind-up rectangle at 3,1419.
-            animationPiedlow.add(new Rectangle(3, 1419, 134, 200), -10, 16);
-            animationPiedlow.add(new Rectangle(301, 1676, 179, 200), -10, 15);
+            animationPiedhigh.add(new Rectangle(3, 1419, 134, 200), -10, 16);
+            animationPiedhigh.add(new Rectangle(301, 1676, 179, 200), -10, 15);
 
             animationPiedMidle.add(new Rectangle(3, 1419, 134, 200), -10, 16);
             animationPiedMidle.add(new Rectangle(161, 1424, 220, 200), -10, 15);
@@ -2205,7 +2205,7 @@ namespace persoLib
             p.add(animationUppercut);
             p.add(animationPieddroit);
             p.add(animationPiedMidle);
-            p.add(animationPiedlow);
+            p.add(animationPiedhigh);
             // This add is slot 25, one past the 25-element array allocated in initLoadPerso.
             // animationErwin is replaced by the Joueur's own list on the next line anyway.
             p.add(animationPoingd);
@@ -2265,7 +2265,7 @@ namespace persoLib
             Animation animationUppercut = new Animation(3);
             Animation animationPieddroit = new Animation(2);
             Animation animationPiedMidle = new Animation(2);
-            Animation animationPiedlow = new Animation(2);
+            Animation animationPiedhigh = new Animation(2);
 
             #region Textures ERWIN
 
@@ -2281,8 +2281,8 @@ namespace persoLib
             animationUppercut.add(new Rectangle(236, 231, 118, 220), 0, 0);
             animationUppercut.add(new Rectangle(102, 231, 130, 220), 0, 0);
 
-            animationPiedlow.add(new Rectangle(3, 1419, 134, 200), -10, 16);
-            animationPiedlow.add(new Rectangle(301, 1676, 179, 200), -10, 15);
+            animationPiedhigh.add(new Rectangle(3, 1419, 134, 200), -10, 16);
+            animationPiedhigh.add(new Rectangle(301, 1676, 179, 200), -10, 15);
 
             animationPiedMidle.add(new Rectangle(3, 1419, 134, 200), -10, 16);
             animationPiedMidle.add(new Rectangle(161, 1424, 220, 200), -10, 15);
@@ -2467,7 +2467,7 @@ namespace persoLib
             p.add(animationUppercut);
             p.add(animationPieddroit);
             p.add(animationPiedMidle);
-            p.add(animationPiedlow);
+            p.add(animationPiedhigh);
             p.add(animationPoingd);
             // animationPoingj is added five times to fill slots 26 to 30. All five slots share one
             // instance, so the impact animations that follow start at slot 31.
@@ -2539,7 +2539,7 @@ namespace persoLib
             Animation animationUppercut = new Animation(3);
             Animation animationPieddroit = new Animation(2);
             Animation animationPiedMidle = new Animation(2);
-            Animation animationPiedlow = new Animation(2);
+            Animation animationPiedhigh = new Animation(2);
 
             animationPoing.add(new Rectangle(0, 462, 93, 220), 0, 0);
             animationPoing.add(new Rectangle(250, 462, 118, 220), 0, 0);
@@ -2553,8 +2553,8 @@ namespace persoLib
             animationUppercut.add(new Rectangle(236, 231, 118, 220), 0, 0);
             animationUppercut.add(new Rectangle(102, 231, 130, 220), 0, 0);
 
-            animationPiedlow.add(new Rectangle(3, 1419, 134, 200), -10, 16);
-            animationPiedlow.add(new Rectangle(301, 1676, 179, 200), -10, 15);
+            animationPiedhigh.add(new Rectangle(3, 1419, 134, 200), -10, 16);
+            animationPiedhigh.add(new Rectangle(301, 1676, 179, 200), -10, 15);
 
             animationPiedMidle.add(new Rectangle(3, 1419, 134, 200), -10, 16);
             animationPiedMidle.add(new Rectangle(161, 1424, 220, 200), -10, 15);
@@ -2681,7 +2681,7 @@ namespace persoLib
             perso.add(animationUppercut);
             perso.add(animationPieddroit);
             perso.add(animationPiedMidle);
-            perso.add(animationPiedlow);
+            perso.add(animationPiedhigh);
             // Slot 25 is ct again, which puts esquiveD at slot 26 in line with the other enemies'
             // dodge slot.
             perso.add(ct);

@@ -2172,7 +2172,7 @@ namespace persoLib
                             }
                             else
                             {
-                                position.X = position.X -= 148;
+                                position.X -= 148;
                             }
                             sautY = 0;
                             ko = true;

@@ -633,7 +633,7 @@ namespace persoLib
                     if (lastDirectionH == DirectionHorizontale.gauche)
                         position.X -= animation[(int)currentPosition].diffX[0];
                     else
-                        position.X = position.X += animation[(int)currentPosition].diffX[0];
+                        position.X += animation[(int)currentPosition].diffX[0];
                 }
 
                 animation[(int)currentPosition].currentAnim = 1;
@@ -646,7 +646,7 @@ namespace persoLib
                     if (lastDirectionH == DirectionHorizontale.gauche)
                         position.X -= animation[(int)currentPosition].diffX[1];
                     else
-                        position.X = position.X += animation[(int)currentPosition].diffX[1];
+                        position.X += animation[(int)currentPosition].diffX[1];
                 }
                 animation[(int)currentPosition].currentAnim = 2;
             }
@@ -658,7 +658,7 @@ namespace persoLib
                     if (lastDirectionH == DirectionHorizontale.gauche)
                         position.X -= animation[(int)currentPosition].diffX[2];
                     else
-                        position.X = position.X += animation[(int)currentPosition].diffX[2];
+                        position.X += animation[(int)currentPosition].diffX[2];
                 }
                 animation[(int)currentPosition].currentAnim = 3;
             }
@@ -670,7 +670,7 @@ namespace persoLib
                     if (lastDirectionH == DirectionHorizontale.gauche)
                         position.X -= animation[(int)currentPosition].diffX[3];
                     else
-                        position.X = position.X += animation[(int)currentPosition].diffX[3];
+                        position.X += animation[(int)currentPosition].diffX[3];
                 }
                 animation[(int)currentPosition].currentAnim = 4;
             }
@@ -682,7 +682,7 @@ namespace persoLib
                     if (lastDirectionH == DirectionHorizontale.gauche)
                         position.X -= animation[(int)currentPosition].diffX[4];
                     else
-                        position.X = position.X += animation[(int)currentPosition].diffX[4];
+                        position.X += animation[(int)currentPosition].diffX[4];
                 }
                 // Frames 36 to 50 drop 8 px and slide 2 px per frame: 120 px down and 30 px along.
                 if (numFrame < 51)
@@ -704,7 +704,7 @@ namespace persoLib
                 if (lastDirectionH == DirectionHorizontale.gauche)
                     position.X -= animation[(int)currentPosition].diffX[5];
                 else
-                    position.X = position.X += animation[(int)currentPosition].diffX[5];
+                    position.X += animation[(int)currentPosition].diffX[5];
                 currentPosition = Position.seRelever;
                 sautY = 0;
             }
@@ -721,7 +721,7 @@ namespace persoLib
                     if (lastDirectionH == DirectionHorizontale.droite)
                         position.X += 260;
                     else
-                        position.X = position.X -= 260;
+                        position.X -= 260;
                     sautY = 0;
                     ko = true;
                     numFrame = 70;
@@ -804,7 +804,7 @@ namespace persoLib
                         if (lastDirectionH == DirectionHorizontale.droite)
                             position.X += 352;
                         else
-                            position.X = position.X -= 352;
+                            position.X -= 352;
                         currentPosition = Position.auSol;
                         animation[(int)currentPosition].currentAnim = 0;
                         MISAJOURPOSITION(this);
@@ -820,7 +820,7 @@ namespace persoLib
                 if (lastDirectionH == DirectionHorizontale.gauche)
                     position.X -= animation[(int)currentPosition].diffX[4];
                 else
-                    position.X = position.X += animation[(int)currentPosition].diffX[4];
+                    position.X += animation[(int)currentPosition].diffX[4];
                 currentPosition = Position.seRelever;
                 sautY = 0;
             }
@@ -900,7 +900,7 @@ namespace persoLib
                             if (lastDirectionH == DirectionHorizontale.droite)
                                 position.X += 148;
                             else
-                                position.X = position.X -= 148;
+                                position.X -= 148;
                             sautY = 0;
                             ko = true;
                             numFrame = 70;

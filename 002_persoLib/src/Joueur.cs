@@ -2248,7 +2248,7 @@ namespace persoLib
             else
             {
                 // Walk animation state 6 is reset by index directly when the walk ends.
-                animation[6].currentAnim = 0;
+                animation[(int)Position.marche].currentAnim = 0;
                 numFrame = 0;
                 boolFinMarche = false;
                 currentPosition = Position.enGarde;

@@ -401,7 +401,7 @@ namespace persoLib
             if (numFrame < 10)
             {
                 combos.initCombinaison();
-                animation[0].currentAnim = 0;
+                animation[(int)Position.enGarde].currentAnim = 0;
             }
             else
                 animation[(int)currentPosition].currentAnim = 0;
@@ -751,7 +751,7 @@ namespace persoLib
             }
             numFrame++;
             if (numFrame < 3)
-                animation[0].currentAnim = 0;
+                animation[(int)Position.enGarde].currentAnim = 0;
             else if (numFrame < 23)
                 animation[(int)currentPosition].currentAnim = 0;
             else
@@ -1073,7 +1073,7 @@ namespace persoLib
             {
                 // Walking uses animation slot 6; it is reset directly because currentPosition is
                 // changed after it.
-                animation[6].currentAnim = 0;
+                animation[(int)Position.marche].currentAnim = 0;
                 numFrame = 0;
                 boolFinMarche = false;
                 currentPosition = Position.enGarde;
@@ -1305,7 +1305,7 @@ namespace persoLib
                 if (!boolFinParade)
                 {
                     currentPosition = Position.parade;
-                    animation[3].currentAnim = 0;
+                    animation[(int)Position.parade].currentAnim = 0;
                     numFrame = 0;
                     boolFinParade = false;
                 }
@@ -1339,7 +1339,7 @@ namespace persoLib
                         currentPosition = Position.esquiveArriere;
                         numFrame = 0;
                         boolFinEsquiveArriere = false;
-                        animation[5].currentAnim = 0;
+                        animation[(int)Position.esquiveArriere].currentAnim = 0;
                     }
                 }
             }
@@ -1359,7 +1359,7 @@ namespace persoLib
                         currentPosition = Position.esquiveArriere;
                         numFrame = 0;
                         boolFinEsquiveArriere = false;
-                        animation[5].currentAnim = 0;
+                        animation[(int)Position.esquiveArriere].currentAnim = 0;
                     }
                 }
             }
@@ -1376,7 +1376,7 @@ namespace persoLib
                     boolFinParade = false;
                     boolFinEsquiveBas = false;
                     numFrame = 0;
-                    animation[4].currentAnim = 0;
+                    animation[(int)Position.esquiveBas].currentAnim = 0;
 
 
                 }

@@ -14,7 +14,7 @@ namespace persoLib
     public class MyPersoManager
     {
         List<Perso> listePersos;
-        Joueur first;
+        Joueur joueur;
 
         public MyPersoManager()
         {
@@ -28,7 +28,7 @@ namespace persoLib
         public void addJoueur(Joueur p)
         {
             listePersos.Add(p);
-            first = p;
+            joueur = p;
         }
         public void addEnnemi(Ennemi e)
         {
@@ -69,7 +69,7 @@ namespace persoLib
         //valeur de retour si 1 -> fin de la partie
         public bool endGame()
         {
-            return !first.isAlive();
+            return !joueur.isAlive();
         }
 
 

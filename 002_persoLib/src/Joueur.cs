@@ -311,10 +311,7 @@ namespace persoLib
             {
                 if (currentPosition == Position.enGarde)
                 {
-                    Combinaison.Attaque nextMove = combos.nextMove();
-
-
-                    switch (nextMove)
+                    switch (combos.nextMove())
                     {
                         case Combinaison.Attaque.jab:
                             parametresJab();

@@ -211,7 +211,6 @@ namespace persoLib
             nbAnimation = 60;
             animation = new Animation[nbAnimation];
             barreEnergie = new Animation[10];
-            playable = true;
             color = col;
             position = new Vector2(0, 300);
             playable = play;
@@ -222,7 +221,6 @@ namespace persoLib
             nbAnimation = 60;
             animation = new Animation[nbAnimation];
             barreEnergie = new Animation[10];
-            playable = true;
             color = col;
             position = new Vector2(0, 300);
             playable = false;

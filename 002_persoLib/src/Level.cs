@@ -351,335 +351,335 @@ namespace persoLib
         /// </summary>
         public static Level zone1Level(ContentManager Content)
         {
-            Level top = new Level();
+            Level level = new Level();
             //-- PARTIE PRINCIPALE
-            top.typelevel = TypeLevel.zone1;
+            level.typelevel = TypeLevel.zone1;
             // Parts come from the Etape factory with their etapes already built. Only layout and
             // backgrounds are set here.
-            top.parties = Etape.EtapesZone1();
-            top.parties[0].nbZones = 1;
-            top.parties[0].nbTextures = 4;
-            top.parties[0].width = 8192;
-            top.parties[0].height = 720;
-            top.parties[0].startX = 0;
-            top.parties[0].startY = 0;
-            top.parties[0].rectDest = new Rectangle[4];
-            top.parties[0].rectSource = new Rectangle[4];
+            level.parties = Etape.EtapesZone1();
+            level.parties[0].nbZones = 1;
+            level.parties[0].nbTextures = 4;
+            level.parties[0].width = 8192;
+            level.parties[0].height = 720;
+            level.parties[0].startX = 0;
+            level.parties[0].startY = 0;
+            level.parties[0].rectDest = new Rectangle[4];
+            level.parties[0].rectSource = new Rectangle[4];
 
             for (int i = 0; i < 4; i++)
             {
-                top.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
 
             for (int i = 0; i < 4; i++)
             {
-                top.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[0].zones = new Zone[1];
-            top.parties[0].textures = new Texture2D[top.parties[0].nbTextures];
+            level.parties[0].zones = new Zone[1];
+            level.parties[0].textures = new Texture2D[level.parties[0].nbTextures];
             //- Création des données du background 
-            top.parties[0].addZone(new Zone(0, 400, 0, 720, 8192, 400, 8192, 720, false, false, false, false));
+            level.parties[0].addZone(new Zone(0, 400, 0, 720, 8192, 400, 8192, 720, false, false, false, false));
             // Backgrounds are added in sequence. Their order is the order addBackground stores
             // them in.
-            top.parties[0].addBackground(zone1_1);
-            top.parties[0].addBackground(zone1_2);
-            top.parties[0].addBackground(zone1_3);
-            top.parties[0].addBackground(zone1_4);
+            level.parties[0].addBackground(zone1_1);
+            level.parties[0].addBackground(zone1_2);
+            level.parties[0].addBackground(zone1_3);
+            level.parties[0].addBackground(zone1_4);
 
-            top.parties[0].currentTexture = 0;
-            top.parties[0].levelPosition.X = 0;
-            top.parties[0].levelPosition.Y = 0;
+            level.parties[0].currentTexture = 0;
+            level.parties[0].levelPosition.X = 0;
+            level.parties[0].levelPosition.Y = 0;
 
-            return top;
+            return level;
         }
 
         public static Level zone2Level(ContentManager Content)
         {
-            Level top = new Level();
-            top.typelevel = TypeLevel.zone2;
+            Level level = new Level();
+            level.typelevel = TypeLevel.zone2;
             //PARTIE 1 -------------------------------------| Zone désertique
-            top.parties = Etape.EtapesZone2();
-            top.parties[0].nbZones = 1;
-            top.parties[0].nbTextures = 4;
-            top.parties[0].width = 8192;
-            top.parties[0].height = 720;
-            top.parties[0].startX = 0;
-            top.parties[0].startY = 0;
-            top.parties[0].rectDest = new Rectangle[4];
-            top.parties[0].rectSource = new Rectangle[4];
+            level.parties = Etape.EtapesZone2();
+            level.parties[0].nbZones = 1;
+            level.parties[0].nbTextures = 4;
+            level.parties[0].width = 8192;
+            level.parties[0].height = 720;
+            level.parties[0].startX = 0;
+            level.parties[0].startY = 0;
+            level.parties[0].rectDest = new Rectangle[4];
+            level.parties[0].rectSource = new Rectangle[4];
 
             for (int i = 0; i < 4; i++)
             {
-                top.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
 
             for (int i = 0; i < 4; i++)
             {
-                top.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[0].zones = new Zone[1];
-            top.parties[0].textures = new Texture2D[top.parties[0].nbTextures];
+            level.parties[0].zones = new Zone[1];
+            level.parties[0].textures = new Texture2D[level.parties[0].nbTextures];
             //- Création des données du background 
-            top.parties[0].addZone(new Zone(0, 400, 0, 720, 7871, 400, 8190, 720, false, false, false, false));
-            top.parties[0].addBackground(zone2_11);
-            top.parties[0].addBackground(zone2_12);
-            top.parties[0].addBackground(zone2_13);
-            top.parties[0].addBackground(zone2_14);
-            top.parties[0].currentTexture = 0;
-            top.parties[0].levelPosition.X = 0;
-            top.parties[0].levelPosition.Y = 0;
+            level.parties[0].addZone(new Zone(0, 400, 0, 720, 7871, 400, 8190, 720, false, false, false, false));
+            level.parties[0].addBackground(zone2_11);
+            level.parties[0].addBackground(zone2_12);
+            level.parties[0].addBackground(zone2_13);
+            level.parties[0].addBackground(zone2_14);
+            level.parties[0].currentTexture = 0;
+            level.parties[0].levelPosition.X = 0;
+            level.parties[0].levelPosition.Y = 0;
             // inputFin makes Update route this part through UpdatePartie, so the player must press
             // Y near the exit to leave it.
-            top.parties[0].inputFin = true;
+            level.parties[0].inputFin = true;
             //--------------------------------| Zone lucha libre
             //-- PARTIE 2
-            top.parties[1].nbZones = 1;
-            top.parties[1].nbTextures = 2;
-            top.parties[1].width = 4096;
-            top.parties[1].height = 720;
-            top.parties[1].startX = 0;
-            top.parties[1].startY = 0;
-            top.parties[1].rectDest = new Rectangle[2];
-            top.parties[1].rectSource = new Rectangle[2];
+            level.parties[1].nbZones = 1;
+            level.parties[1].nbTextures = 2;
+            level.parties[1].width = 4096;
+            level.parties[1].height = 720;
+            level.parties[1].startX = 0;
+            level.parties[1].startY = 0;
+            level.parties[1].rectDest = new Rectangle[2];
+            level.parties[1].rectSource = new Rectangle[2];
 
             for (int i = 0; i < 2; i++)
             {
-                top.parties[1].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[1].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
 
             for (int i = 0; i < 2; i++)
             {
-                top.parties[1].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[1].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[1].zones = new Zone[1];
-            top.parties[1].textures = new Texture2D[2];
+            level.parties[1].zones = new Zone[1];
+            level.parties[1].textures = new Texture2D[2];
             //- Création des données du background 
-            top.parties[1].addZone(new Zone(0, 460, 0, 720, 4096, 460, 4096, 720, false, false, false, false));
-            top.parties[1].addBackground(zone2_21);
-            top.parties[1].addBackground(zone2_22);
-            top.parties[1].currentTexture = 0;
-            top.parties[1].levelPosition.X = 0;
-            top.parties[1].levelPosition.Y = 0;
-            top.parties[1].inputFin = true;
+            level.parties[1].addZone(new Zone(0, 460, 0, 720, 4096, 460, 4096, 720, false, false, false, false));
+            level.parties[1].addBackground(zone2_21);
+            level.parties[1].addBackground(zone2_22);
+            level.parties[1].currentTexture = 0;
+            level.parties[1].levelPosition.X = 0;
+            level.parties[1].levelPosition.Y = 0;
+            level.parties[1].inputFin = true;
             //--------------------------
             //-- PARTIE 3
-            top.parties[2].nbZones = 1;
-            top.parties[2].nbTextures = 1;
-            top.parties[2].width = 1280;
-            top.parties[2].height = 720;
-            top.parties[2].startX = 0;
-            top.parties[2].startY = 0;
-            top.parties[2].rectDest = new Rectangle[1];
-            top.parties[2].rectSource = new Rectangle[1];
+            level.parties[2].nbZones = 1;
+            level.parties[2].nbTextures = 1;
+            level.parties[2].width = 1280;
+            level.parties[2].height = 720;
+            level.parties[2].startX = 0;
+            level.parties[2].startY = 0;
+            level.parties[2].rectDest = new Rectangle[1];
+            level.parties[2].rectSource = new Rectangle[1];
 
             for (int i = 0; i < 1; i++)
             {
-                top.parties[2].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[2].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
 
             for (int i = 0; i < 1; i++)
             {
-                top.parties[2].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[2].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[2].zones = new Zone[1];
-            top.parties[2].textures = new Texture2D[1];
+            level.parties[2].zones = new Zone[1];
+            level.parties[2].textures = new Texture2D[1];
             //- Création des données du background 
-            top.parties[2].addZone(new Zone(0, 420, 0, 720, 1280, 420, 1280, 720, false, false, false, false));
+            level.parties[2].addZone(new Zone(0, 420, 0, 720, 1280, 420, 1280, 720, false, false, false, false));
             // The last part has no inputFin, so it ends only through its own End() condition. For
             // example, that ends the boss fight and sets bossBattu.
-            top.parties[2].addBackground(zone2_3);
-            top.parties[2].currentTexture = 0;
-            top.parties[2].levelPosition.X = 0;
-            top.parties[2].levelPosition.Y = 0;
+            level.parties[2].addBackground(zone2_3);
+            level.parties[2].currentTexture = 0;
+            level.parties[2].levelPosition.X = 0;
+            level.parties[2].levelPosition.Y = 0;
             //------------------------------------------------------------------------------
 
-            return top;
+            return level;
         }
 
         public static Level zone3Level(ContentManager Content)
         {
-            Level top = new Level();
+            Level level = new Level();
             //-- PARTIE LEVEL 1
-            top.typelevel = TypeLevel.zone3;
-            top.parties = Etape.EtapesZone3();
-            top.parties[0].nbZones = 1;
-            top.parties[0].nbTextures = 2;
-            top.parties[0].width = 4096;
-            top.parties[0].height = 720;
-            top.parties[0].startX = 0;
-            top.parties[0].startY = 0;
-            top.parties[0].rectDest = new Rectangle[2];
-            top.parties[0].rectSource = new Rectangle[2];
+            level.typelevel = TypeLevel.zone3;
+            level.parties = Etape.EtapesZone3();
+            level.parties[0].nbZones = 1;
+            level.parties[0].nbTextures = 2;
+            level.parties[0].width = 4096;
+            level.parties[0].height = 720;
+            level.parties[0].startX = 0;
+            level.parties[0].startY = 0;
+            level.parties[0].rectDest = new Rectangle[2];
+            level.parties[0].rectSource = new Rectangle[2];
             for (int i = 0; i < 2; i++)
             {
-                top.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
             for (int i = 0; i < 2; i++)
             {
-                top.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[0].zones = new Zone[1];
-            top.parties[0].textures = new Texture2D[2];
+            level.parties[0].zones = new Zone[1];
+            level.parties[0].textures = new Texture2D[2];
             //- Création des données du background 
-            top.parties[0].addZone(new Zone(0, 500, 0, 720, 4096, 500, 4096, 720, false, false, false, false));
-            top.parties[0].addBackground(zone3_11);
-            top.parties[0].addBackground(zone3_12);
-            top.parties[0].currentTexture = 0;
-            top.parties[0].levelPosition.X = 0;
-            top.parties[0].levelPosition.Y = 0;
-            top.parties[0].inputFin = true;
+            level.parties[0].addZone(new Zone(0, 500, 0, 720, 4096, 500, 4096, 720, false, false, false, false));
+            level.parties[0].addBackground(zone3_11);
+            level.parties[0].addBackground(zone3_12);
+            level.parties[0].currentTexture = 0;
+            level.parties[0].levelPosition.X = 0;
+            level.parties[0].levelPosition.Y = 0;
+            level.parties[0].inputFin = true;
             //-- PARTIE LEVEL 2------------------| Zone Ville -----------------------
-            top.parties[1].nbZones = 1;
-            top.parties[1].nbTextures = 2;
-            top.parties[1].width = 4096;
-            top.parties[1].height = 720;
-            top.parties[1].startX = 0;
-            top.parties[1].startY = 0;
-            top.parties[1].rectDest = new Rectangle[2];
-            top.parties[1].rectSource = new Rectangle[2];
+            level.parties[1].nbZones = 1;
+            level.parties[1].nbTextures = 2;
+            level.parties[1].width = 4096;
+            level.parties[1].height = 720;
+            level.parties[1].startX = 0;
+            level.parties[1].startY = 0;
+            level.parties[1].rectDest = new Rectangle[2];
+            level.parties[1].rectSource = new Rectangle[2];
             for (int i = 0; i < 2; i++)
             {
-                top.parties[1].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[1].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
             for (int i = 0; i < 2; i++)
             {
-                top.parties[1].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[1].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[1].zones = new Zone[1];
-            top.parties[1].textures = new Texture2D[2];
+            level.parties[1].zones = new Zone[1];
+            level.parties[1].textures = new Texture2D[2];
             //- Création des données du background 
-            top.parties[1].addZone(new Zone(0, 500, 0, 720, 4096, 500, 4096, 720, false, false, false, false));
-            top.parties[1].addBackground(zone3_21);
-            top.parties[1].addBackground(zone3_22);
-            top.parties[1].currentTexture = 0;
-            top.parties[1].levelPosition.X = 0;
-            top.parties[1].levelPosition.Y = 0;
-            top.parties[1].inputFin = true;
+            level.parties[1].addZone(new Zone(0, 500, 0, 720, 4096, 500, 4096, 720, false, false, false, false));
+            level.parties[1].addBackground(zone3_21);
+            level.parties[1].addBackground(zone3_22);
+            level.parties[1].currentTexture = 0;
+            level.parties[1].levelPosition.X = 0;
+            level.parties[1].levelPosition.Y = 0;
+            level.parties[1].inputFin = true;
             //-------------------------------------| Zone du chateau d'eau
             //-- PARTIE LEVEL 3 (BOSS AVION)
-            top.parties[2].nbZones = 1;
-            top.parties[2].nbTextures = 1;
-            top.parties[2].width = 1280;
-            top.parties[2].height = 720;
-            top.parties[2].startX = 0;
-            top.parties[2].startY = 0;
-            top.parties[2].rectDest = new Rectangle[1];
-            top.parties[2].rectSource = new Rectangle[1];
+            level.parties[2].nbZones = 1;
+            level.parties[2].nbTextures = 1;
+            level.parties[2].width = 1280;
+            level.parties[2].height = 720;
+            level.parties[2].startX = 0;
+            level.parties[2].startY = 0;
+            level.parties[2].rectDest = new Rectangle[1];
+            level.parties[2].rectSource = new Rectangle[1];
             for (int i = 0; i < 1; i++)
             {
-                top.parties[2].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[2].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
             for (int i = 0; i < 1; i++)
             {
-                top.parties[2].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[2].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[2].zones = new Zone[1];
-            top.parties[2].textures = new Texture2D[1];
+            level.parties[2].zones = new Zone[1];
+            level.parties[2].textures = new Texture2D[1];
             //- Création des données du background 
-            top.parties[2].addZone(new Zone(0, 420, 0, 720, 1280, 420, 1280, 720, false, false, false, false));
-            top.parties[2].addBackground(zone3_3);
-            top.parties[2].currentTexture = 0;
-            top.parties[2].levelPosition.X = 0;
-            top.parties[2].levelPosition.Y = 0;
+            level.parties[2].addZone(new Zone(0, 420, 0, 720, 1280, 420, 1280, 720, false, false, false, false));
+            level.parties[2].addBackground(zone3_3);
+            level.parties[2].currentTexture = 0;
+            level.parties[2].levelPosition.X = 0;
+            level.parties[2].levelPosition.Y = 0;
 
-            return top;
+            return level;
         }
 
         public static Level zone4Level(ContentManager Content)
         {
-            Level top = new Level();
+            Level level = new Level();
             //-- PARTIE LEVEL 1
-            top.typelevel = TypeLevel.zone4;
-            top.parties = Etape.EtapesZone4();
-            top.parties[0].nbZones = 1;
-            top.parties[0].nbTextures = 2;
-            top.parties[0].width = 4096;
-            top.parties[0].height = 720;
-            top.parties[0].startX = 0;
-            top.parties[0].startY = 0;
-            top.parties[0].rectDest = new Rectangle[2];
-            top.parties[0].rectSource = new Rectangle[2];
+            level.typelevel = TypeLevel.zone4;
+            level.parties = Etape.EtapesZone4();
+            level.parties[0].nbZones = 1;
+            level.parties[0].nbTextures = 2;
+            level.parties[0].width = 4096;
+            level.parties[0].height = 720;
+            level.parties[0].startX = 0;
+            level.parties[0].startY = 0;
+            level.parties[0].rectDest = new Rectangle[2];
+            level.parties[0].rectSource = new Rectangle[2];
             for (int i = 0; i < 2; i++)
             {
-                top.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
             for (int i = 0; i < 2; i++)
             {
-                top.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[0].zones = new Zone[1];
-            top.parties[0].textures = new Texture2D[2];
+            level.parties[0].zones = new Zone[1];
+            level.parties[0].textures = new Texture2D[2];
             //- Création des données du background 
-            top.parties[0].addZone(new Zone(0, 490, 0, 720, 3700, 490, 3930, 720, false, false, false, false));
-            top.parties[0].addBackground(zone4_11);
-            top.parties[0].addBackground(zone4_12);
-            top.parties[0].currentTexture = 0;
-            top.parties[0].levelPosition.X = 0;
-            top.parties[0].levelPosition.Y = 0;
-            top.parties[0].inputFin = true;
+            level.parties[0].addZone(new Zone(0, 490, 0, 720, 3700, 490, 3930, 720, false, false, false, false));
+            level.parties[0].addBackground(zone4_11);
+            level.parties[0].addBackground(zone4_12);
+            level.parties[0].currentTexture = 0;
+            level.parties[0].levelPosition.X = 0;
+            level.parties[0].levelPosition.Y = 0;
+            level.parties[0].inputFin = true;
             //-- PARTIE LEVEL 2------------------| Zone croix noire -----------------------
-            top.parties[1].nbZones = 1;
-            top.parties[1].nbTextures = 2;
-            top.parties[1].width = 4096;
-            top.parties[1].height = 720;
-            top.parties[1].startX = 0;
-            top.parties[1].startY = 0;
-            top.parties[1].rectDest = new Rectangle[2];
-            top.parties[1].rectSource = new Rectangle[2];
+            level.parties[1].nbZones = 1;
+            level.parties[1].nbTextures = 2;
+            level.parties[1].width = 4096;
+            level.parties[1].height = 720;
+            level.parties[1].startX = 0;
+            level.parties[1].startY = 0;
+            level.parties[1].rectDest = new Rectangle[2];
+            level.parties[1].rectSource = new Rectangle[2];
             for (int i = 0; i < 2; i++)
             {
-                top.parties[1].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[1].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
             for (int i = 0; i < 2; i++)
             {
-                top.parties[1].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[1].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[1].zones = new Zone[1];
-            top.parties[1].textures = new Texture2D[2];
+            level.parties[1].zones = new Zone[1];
+            level.parties[1].textures = new Texture2D[2];
             //- Création des données du background 
-            top.parties[1].addZone(new Zone(0, 470, 0, 720, 3816, 470, 4064, 720, false, false, false, false));
-            top.parties[1].addBackground(zone4_21);
-            top.parties[1].addBackground(zone4_22);
-            top.parties[1].currentTexture = 0;
-            top.parties[1].levelPosition.X = 0;
-            top.parties[1].levelPosition.Y = 0;
-            top.parties[1].inputFin = true;            
+            level.parties[1].addZone(new Zone(0, 470, 0, 720, 3816, 470, 4064, 720, false, false, false, false));
+            level.parties[1].addBackground(zone4_21);
+            level.parties[1].addBackground(zone4_22);
+            level.parties[1].currentTexture = 0;
+            level.parties[1].levelPosition.X = 0;
+            level.parties[1].levelPosition.Y = 0;
+            level.parties[1].inputFin = true;            
 
-            return top;
+            return level;
         }
 
         public static Level zone5Level(ContentManager Content)
         {
-            Level top = new Level();
+            Level level = new Level();
             //-- PARTIE LEVEL 1
-            top.typelevel = TypeLevel.zone5;
-            top.parties = Etape.EtapesZone5();
-            top.parties[0].nbZones = 1;
-            top.parties[0].nbTextures = 1;
-            top.parties[0].width = 1280;
-            top.parties[0].height = 720;
-            top.parties[0].startX = 0;
-            top.parties[0].startY = 0;
-            top.parties[0].rectDest = new Rectangle[1];
-            top.parties[0].rectSource = new Rectangle[1];
+            level.typelevel = TypeLevel.zone5;
+            level.parties = Etape.EtapesZone5();
+            level.parties[0].nbZones = 1;
+            level.parties[0].nbTextures = 1;
+            level.parties[0].width = 1280;
+            level.parties[0].height = 720;
+            level.parties[0].startX = 0;
+            level.parties[0].startY = 0;
+            level.parties[0].rectDest = new Rectangle[1];
+            level.parties[0].rectSource = new Rectangle[1];
             for (int i = 0; i < 1; i++)
             {
-                top.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectSource[i] = new Rectangle(0, 0, 0, 0);
             }
             for (int i = 0; i < 1; i++)
             {
-                top.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
+                level.parties[0].rectDest[i] = new Rectangle(0, 0, 0, 0);
             }
-            top.parties[0].zones = new Zone[1];
-            top.parties[0].textures = new Texture2D[1];
+            level.parties[0].zones = new Zone[1];
+            level.parties[0].textures = new Texture2D[1];
             //- Création des données du background 
-            top.parties[0].addZone(new Zone(0, 465, 0, 720, 1280, 465, 1280, 720, false, false, false, false));
-            top.parties[0].addBackground(zone5);
-            top.parties[0].currentTexture = 0;
-            top.parties[0].levelPosition.X = 0;
-            top.parties[0].levelPosition.Y = 0;
+            level.parties[0].addZone(new Zone(0, 465, 0, 720, 1280, 465, 1280, 720, false, false, false, false));
+            level.parties[0].addBackground(zone5);
+            level.parties[0].currentTexture = 0;
+            level.parties[0].levelPosition.X = 0;
+            level.parties[0].levelPosition.Y = 0;
 
-            return top;
+            return level;
         }
 
         /// <summary>

@@ -526,49 +526,49 @@ namespace persoLib
 
             #region Textures ERWIN
 
-            Texture2D Djibgarde9 = Content.Load<Texture2D>("direct1");
-            Texture2D Djibgarde8 = Content.Load<Texture2D>("direct2");
-            Texture2D Djibgarde7 = Content.Load<Texture2D>("direct3");
+            Texture2D direct1 = Content.Load<Texture2D>("direct1");
+            Texture2D direct2 = Content.Load<Texture2D>("direct2");
+            Texture2D direct3 = Content.Load<Texture2D>("direct3");
 
-            Texture2D Djobtouche = Content.Load<Texture2D>("jab1");
-            Texture2D Djobtouche1 = Content.Load<Texture2D>("jab2");
-            Texture2D Djobtouche2 = Content.Load<Texture2D>("jab3");
+            Texture2D jab1 = Content.Load<Texture2D>("jab1");
+            Texture2D jab2 = Content.Load<Texture2D>("jab2");
+            Texture2D jab3 = Content.Load<Texture2D>("jab3");
 
             // "coupPiedHigh" is loaded a second time here under another variable. The content
             // manager may return the same Texture2D instance for a repeated asset name.
-            Texture2D DjabMieddroit = Content.Load<Texture2D>("coupPiedHigh");
-            Texture2D Djabuppercut = Content.Load<Texture2D>("uppercut1");
-            Texture2D DjabuppercutN = Content.Load<Texture2D>("uppercut2");
-            Texture2D DjabuppercutP = Content.Load<Texture2D>("uppercut3");
-            Texture2D DjabPDroit = Content.Load<Texture2D>("coupPiedMiddle");
-            Texture2D DjabPDroitP = Content.Load<Texture2D>("coupPiedLow");
+            Texture2D coupPiedHigh = Content.Load<Texture2D>("coupPiedHigh");
+            Texture2D uppercut1 = Content.Load<Texture2D>("uppercut1");
+            Texture2D uppercut2 = Content.Load<Texture2D>("uppercut2");
+            Texture2D uppercut3 = Content.Load<Texture2D>("uppercut3");
+            Texture2D coupPiedMiddle = Content.Load<Texture2D>("coupPiedMiddle");
+            Texture2D coupPiedLow = Content.Load<Texture2D>("coupPiedLow");
 
             #endregion
 
             #region Animation Erwin
 
-            animationPoing.add(Djobtouche, new Rectangle(0, 0, 93, 220), 0, 0);
-            animationPoing.add(Djobtouche2, new Rectangle(0, 0, 118, 220), 0, 0);
-            animationPoing.add(Djobtouche1, new Rectangle(0, 0, 130, 220), 0, 0);
+            animationPoing.add(jab1, new Rectangle(0, 0, 93, 220), 0, 0);
+            animationPoing.add(jab3, new Rectangle(0, 0, 118, 220), 0, 0);
+            animationPoing.add(jab2, new Rectangle(0, 0, 130, 220), 0, 0);
 
-            animationMieddroit.add(Djibgarde9, new Rectangle(0, 0, 93, 220), 0, 0);
-            animationMieddroit.add(Djibgarde7, new Rectangle(0, 0, 118, 220), 0, 0);
-            animationMieddroit.add(Djibgarde8, new Rectangle(0, 0, 130, 220), 0, 0);
+            animationMieddroit.add(direct1, new Rectangle(0, 0, 93, 220), 0, 0);
+            animationMieddroit.add(direct3, new Rectangle(0, 0, 118, 220), 0, 0);
+            animationMieddroit.add(direct2, new Rectangle(0, 0, 130, 220), 0, 0);
 
-            animationUppercut.add(Djabuppercut, new Rectangle(0, 0, 93, 220), 0, 0);
-            animationUppercut.add(DjabuppercutP, new Rectangle(0, 0, 118, 220), 0, 0);
-            animationUppercut.add(DjabuppercutN, new Rectangle(0, 0, 130, 220), 0, 0);
+            animationUppercut.add(uppercut1, new Rectangle(0, 0, 93, 220), 0, 0);
+            animationUppercut.add(uppercut3, new Rectangle(0, 0, 118, 220), 0, 0);
+            animationUppercut.add(uppercut2, new Rectangle(0, 0, 130, 220), 0, 0);
 
             // All three kick variants share the same 134x200 wind-up frame and differ only in the
             // extended second frame.
             animationPiedhigh.add(coupPied2, new Rectangle(0, 0, 134, 200), -10, 16);
-            animationPiedhigh.add(DjabMieddroit, new Rectangle(0, 0, 179, 200), -10, 15);
+            animationPiedhigh.add(coupPiedHigh, new Rectangle(0, 0, 179, 200), -10, 15);
 
             animationPiedMidle.add(coupPied2, new Rectangle(0, 0, 134, 200), -10, 16);
-            animationPiedMidle.add(DjabPDroit, new Rectangle(0, 0, 220, 200), -10, 15);
+            animationPiedMidle.add(coupPiedMiddle, new Rectangle(0, 0, 220, 200), -10, 15);
 
             animationPieddroit.add(coupPied2, new Rectangle(0, 0, 134, 200), -10, 16);
-            animationPieddroit.add(DjabPDroitP, new Rectangle(0, 0, 214, 200), -10, 15);
+            animationPieddroit.add(coupPiedLow, new Rectangle(0, 0, 214, 200), -10, 15);
 
             #endregion
 
